@@ -134,4 +134,33 @@ namespace System.Windows.Threading
         {
         }
     }
+
+    internal static class Clock
+    {
+        static readonly List<(TimeSpan Due, Action Run)> queue = new List<(TimeSpan, Action)>();
+        static TimeSpan now;
+
+        internal static void At(TimeSpan delay, Action run)
+        {
+            queue.Insert(queue.FindLastIndex(item => item.Due <= now + delay) + 1, (now + delay, run));
+        }
+
+        internal static void Clear()
+        {
+            queue.Clear();
+        }
+
+        internal static void Run(TimeSpan time)
+        {
+            var end = now + time;
+            while (queue.Count > 0 && queue[0].Due <= end)
+            {
+                var next = queue[0];
+                queue.RemoveAt(0);
+                now = next.Due;
+                next.Run();
+            }
+            now = end;
+        }
+    }
 }

@@ -1,8 +1,10 @@
 // Stands in for the Windows Phone 8 platform: Microsoft.Phone's page, frame, pivot and launchers, and Windows.Phone.System.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Navigation;
 
 namespace Microsoft.Phone.Controls
 {
@@ -13,6 +15,37 @@ namespace Microsoft.Phone.Controls
 
     public class PhoneApplicationFrame : FrameworkElement
     {
+        readonly Stack<PhoneApplicationPage> backStack = new Stack<PhoneApplicationPage>();
+        readonly NavigationService navigationService;
+
+        public PhoneApplicationFrame()
+        {
+            navigationService = new NavigationService(this);
+        }
+
+        public object Content { get; private set; }
+
+        public bool Navigate(Uri source)
+        {
+            var assembly = Application.Current.GetType().Assembly;
+            var page = Application.Resource(assembly, source.OriginalString.TrimStart('/')).Attribute(Application.X + "Class").Value;
+            if (Content != null)
+                backStack.Push((PhoneApplicationPage)Content);
+            Show((PhoneApplicationPage)Activator.CreateInstance(assembly.GetType(page)));
+            return true;
+        }
+
+        public void GoBack()
+        {
+            Show(backStack.Pop());
+        }
+
+        void Show(PhoneApplicationPage page)
+        {
+            Content = page;
+            page.NavigationService = navigationService;
+            page.OnNavigatedTo(new NavigationEventArgs());
+        }
     }
 
     public class Pivot : ItemsControl

@@ -1,12 +1,19 @@
 // Stands in for the Windows Phone 8 platform: System.Windows and its controls, shapes, input and navigation.
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Xml.Linq;
+using Microsoft.Phone.Controls;
 
 namespace System.Windows
 {
     public class Application
     {
+        internal static readonly XNamespace X = "http://schemas.microsoft.com/winfx/2006/xaml";
+
         public Application()
         {
             Current = this;
@@ -18,10 +25,64 @@ namespace System.Windows
 
         public static void LoadComponent(object component, Uri resourceLocator)
         {
+            var parts = resourceLocator.OriginalString.TrimStart('/').Split(";component/");
+            Build(Resource(Assembly.Load(parts[0]), parts[1]), (FrameworkElement)component, component);
+        }
+
+        internal static XElement Resource(Assembly assembly, string name)
+        {
+            return XDocument.Load(assembly.GetManifestResourceStream(name)).Root;
+        }
+
+        static void Build(XElement xaml, FrameworkElement element, object component)
+        {
+            foreach (var attribute in xaml.Attributes())
+            {
+                var name = attribute.Name.LocalName;
+                var value = attribute.Value;
+                if (attribute.Name == X + "Name")
+                    element.Name = value;
+                else if (attribute.Name.Namespace == XNamespace.None && !name.Contains('.') && !value.StartsWith("{"))
+                {
+                    var handled = element.GetType().GetEvent(name);
+                    var property = element.GetType().GetProperty(name);
+                    if (handled != null)
+                        handled.AddEventHandler(element, Delegate.CreateDelegate(handled.EventHandlerType, component, value));
+                    else if (property != null)
+                        property.SetValue(element, Parse(property.PropertyType, value));
+                }
+            }
+            foreach (var child in xaml.Elements().Where(child => !child.Name.LocalName.Contains('.')))
+            {
+                var childElement = (FrameworkElement)Activator.CreateInstance(TypeOf(child.Name));
+                childElement.Parent = element;
+                element.Children.Add(childElement);
+                Build(child, childElement, component);
+            }
+        }
+
+        static Type TypeOf(XName name)
+        {
+            var spaces = name.NamespaceName.StartsWith("clr-namespace:")
+                ? new[] { name.NamespaceName.Substring(14).Split(';')[0] }
+                : new[] { "System.Windows.Controls", "System.Windows.Shapes" };
+            return spaces.Select(space => typeof(Application).Assembly.GetType(space + "." + name.LocalName)).First(type => type != null);
+        }
+
+        static object Parse(Type type, string value)
+        {
+            if (type.IsEnum)
+                return Enum.Parse(type, value);
+            if (type != typeof(Brush))
+                return Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
+            var argb = value[0] == '#' ? Convert.ToUInt32(value.Substring(1), 16) : (uint)System.Drawing.Color.FromName(value).ToArgb();
+            return new SolidColorBrush(Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb));
         }
 
         public void Terminate()
         {
+            Current = null;
+            Threading.Clock.Clear();
         }
     }
 
@@ -40,7 +101,7 @@ namespace System.Windows
 
         public object FindName(string name)
         {
-            return null;
+            return Name == name ? this : Children.Select(child => child.FindName(name)).FirstOrDefault(found => found != null);
         }
     }
 
@@ -180,13 +241,21 @@ namespace System.Windows.Navigation
 {
     public sealed class NavigationService
     {
+        readonly PhoneApplicationFrame frame;
+
+        internal NavigationService(PhoneApplicationFrame frame)
+        {
+            this.frame = frame;
+        }
+
         public bool Navigate(Uri source)
         {
-            return false;
+            return frame.Navigate(source);
         }
 
         public void GoBack()
         {
+            frame.GoBack();
         }
     }
 
