@@ -23,11 +23,21 @@ namespace PhoneHost
                     case "start":
                         phone.Start();
                         break;
+                    case "tap":
+                        if (!phone.Tap(argument))
+                            Console.WriteLine("nothing on the screen is named or reads: " + argument);
+                        break;
+                    case "swipe":
+                        phone.Swipe(argument == "" ? 1000 : double.Parse(argument));
+                        break;
+                    case "back":
+                        phone.Back();
+                        break;
                     case "wait":
                         phone.Wait(double.Parse(argument));
                         break;
                     default:
-                        Console.WriteLine("gestures: start, wait SECONDS");
+                        Console.WriteLine("gestures: start, tap NAME-OR-TEXT, swipe [VELOCITY], back, wait SECONDS");
                         continue;
                 }
                 Console.WriteLine(phone.Screen());

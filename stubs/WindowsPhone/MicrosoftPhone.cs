@@ -11,6 +11,13 @@ namespace Microsoft.Phone.Controls
     public class PhoneApplicationPage : Page
     {
         public event EventHandler<CancelEventArgs> BackKeyPress;
+
+        internal bool RaiseBackKeyPress()
+        {
+            var args = new CancelEventArgs();
+            BackKeyPress?.Invoke(this, args);
+            return args.Cancel;
+        }
     }
 
     public class PhoneApplicationFrame : FrameworkElement
@@ -24,6 +31,8 @@ namespace Microsoft.Phone.Controls
         }
 
         public object Content { get; private set; }
+
+        public bool CanGoBack => backStack.Count > 0;
 
         public bool Navigate(Uri source)
         {
@@ -50,7 +59,28 @@ namespace Microsoft.Phone.Controls
 
     public class Pivot : ItemsControl
     {
-        public int SelectedIndex { get; set; }
+        int selectedIndex;
+
+        public Pivot()
+        {
+            ManipulationCompleted += (sender, e) =>
+            {
+                if (e.FinalVelocities.LinearVelocity.X != 0)
+                    SelectedIndex = (SelectedIndex + 1) % Children.Count;
+            };
+        }
+
+        public int SelectedIndex
+        {
+            get { return selectedIndex; }
+            set
+            {
+                if (value == selectedIndex)
+                    return;
+                selectedIndex = value;
+                SelectionChanged?.Invoke(this, new SelectionChangedEventArgs());
+            }
+        }
 
         public event EventHandler<SelectionChangedEventArgs> SelectionChanged;
     }
@@ -68,6 +98,7 @@ namespace Microsoft.Phone.Tasks
 
         public void Show()
         {
+            Console.WriteLine("WebBrowserTask Uri=" + Uri);
         }
     }
 
@@ -77,6 +108,7 @@ namespace Microsoft.Phone.Tasks
 
         public void Show()
         {
+            Console.WriteLine("MarketplaceSearchTask SearchTerms=" + SearchTerms);
         }
     }
 
@@ -86,6 +118,7 @@ namespace Microsoft.Phone.Tasks
 
         public void Show()
         {
+            Console.WriteLine("EmailComposeTask Subject=" + Subject);
         }
     }
 
@@ -93,6 +126,7 @@ namespace Microsoft.Phone.Tasks
     {
         public void Show()
         {
+            Console.WriteLine("MarketplaceReviewTask");
         }
     }
 }
@@ -120,17 +154,21 @@ namespace Windows.Phone.System.LockScreenExtensibility
 {
     public static class ExtensibilityApp
     {
+        static bool registered;
+
         public static bool IsLockScreenApplicationRegistered()
         {
-            return false;
+            return registered;
         }
 
         public static void RegisterLockScreenApplication()
         {
+            registered = true;
         }
 
         public static void UnregisterLockScreenApplication()
         {
+            registered = false;
         }
     }
 }

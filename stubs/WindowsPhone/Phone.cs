@@ -27,12 +27,40 @@ namespace WindowsPhone
             ExtensibilityApp.UnregisterLockScreenApplication();
         }
 
-        public PhoneApplicationPage Page => Application.Current == null ? null : (PhoneApplicationPage)((PhoneApplicationFrame)Application.Current.RootVisual).Content;
+        public PhoneApplicationPage Page => Frame?.Content as PhoneApplicationPage;
+
+        PhoneApplicationFrame Frame => Application.Current?.RootVisual as PhoneApplicationFrame;
 
         public void Start()
         {
             SystemProtection.ScreenLocked = false;
             Launch();
+        }
+
+        public bool Tap(string nameOrText)
+        {
+            var element = Visible(Page).FirstOrDefault(shown => shown.Name == nameOrText || (shown as TextBlock)?.Text == nameOrText || Equals((shown as Button)?.Content, nameOrText));
+            if (element == null)
+                return false;
+            (element as Button)?.RaiseClick();
+            for (; element != null; element = element.Parent)
+                element.RaiseTap();
+            return true;
+        }
+
+        public void Swipe(double velocity)
+        {
+            Visible(Page).FirstOrDefault(shown => shown.HandlesManipulation)?.RaiseManipulationCompleted(velocity);
+        }
+
+        public void Back()
+        {
+            if (Page == null || Page.RaiseBackKeyPress())
+                return;
+            if (Frame.CanGoBack)
+                Frame.GoBack();
+            else
+                Application.Current.Terminate();
         }
 
         public void Wait(double seconds)
@@ -42,7 +70,10 @@ namespace WindowsPhone
 
         public string Screen()
         {
-            var lines = new List<string> { SystemProtection.ScreenLocked ? "locked" : "unlocked" };
+            var lines = new List<string>
+            {
+                (SystemProtection.ScreenLocked ? "locked" : "unlocked") + (ExtensibilityApp.IsLockScreenApplicationRegistered() ? "; the app is" : "; the app is not") + " the lock screen application"
+            };
             if (Page == null)
                 lines.Add("the phone's start screen");
             else
@@ -57,7 +88,7 @@ namespace WindowsPhone
         {
             Clock.Clear();
             Activator.CreateInstance(appType);
-            ((PhoneApplicationFrame)Application.Current.RootVisual).Navigate(new Uri("/" + startPage, UriKind.Relative));
+            Frame.Navigate(new Uri("/" + startPage, UriKind.Relative));
         }
 
         static IEnumerable<FrameworkElement> Visible(FrameworkElement element)

@@ -99,6 +99,18 @@ namespace System.Windows
         public event EventHandler<GestureEventArgs> Tap;
         public event EventHandler<ManipulationCompletedEventArgs> ManipulationCompleted;
 
+        internal bool HandlesManipulation => ManipulationCompleted != null;
+
+        internal void RaiseTap()
+        {
+            Tap?.Invoke(this, new GestureEventArgs());
+        }
+
+        internal void RaiseManipulationCompleted(double velocity)
+        {
+            ManipulationCompleted(this, new ManipulationCompletedEventArgs { FinalVelocities = new ManipulationVelocities { LinearVelocity = new Point(velocity, 0) } });
+        }
+
         public object FindName(string name)
         {
             return Name == name ? this : Children.Select(child => child.FindName(name)).FirstOrDefault(found => found != null);
@@ -189,6 +201,11 @@ namespace System.Windows.Controls
         public object Content { get; set; }
 
         public event EventHandler<RoutedEventArgs> Click;
+
+        internal void RaiseClick()
+        {
+            Click?.Invoke(this, new RoutedEventArgs());
+        }
     }
 
     public class Page : FrameworkElement
