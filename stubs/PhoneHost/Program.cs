@@ -23,6 +23,9 @@ namespace PhoneHost
                     case "start":
                         phone.Start();
                         break;
+                    case "lock":
+                        phone.Lock();
+                        break;
                     case "tap":
                         if (!phone.Tap(argument))
                             Console.WriteLine("nothing on the screen is named or reads: " + argument);
@@ -37,7 +40,7 @@ namespace PhoneHost
                         phone.Wait(double.Parse(argument));
                         break;
                     default:
-                        Console.WriteLine("gestures: start, tap NAME-OR-TEXT, swipe [VELOCITY], back, wait SECONDS");
+                        Console.WriteLine("gestures: start, lock, tap NAME-OR-TEXT, swipe [VELOCITY], back, wait SECONDS");
                         continue;
                 }
                 Console.WriteLine(phone.Screen());

@@ -1,5 +1,7 @@
 // Stands in for the Windows Phone 8 platform: System.Windows.Media, its animations and the dispatcher's timer.
 using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Threading;
 
 namespace System.Windows.Media
 {
@@ -79,18 +81,45 @@ namespace System.Windows.Media.Animation
 
     public abstract class Timeline
     {
+        internal object Target;
+        internal PropertyPath TargetProperty;
+
         public Duration Duration { get; set; }
+
+        internal abstract double? First { get; }
+
+        internal abstract double? Reached(TimeSpan time);
+
+        internal void Apply(double? value)
+        {
+            if (value != null)
+                Target.GetType().GetProperty(TargetProperty.Path.Split('.').Last()).SetValue(Target, value.Value);
+        }
     }
 
     public sealed class DoubleAnimation : Timeline
     {
         public double? From { get; set; }
         public double? To { get; set; }
+
+        internal override double? First => From;
+
+        internal override double? Reached(TimeSpan time)
+        {
+            return To;
+        }
     }
 
     public sealed class DoubleAnimationUsingKeyFrames : Timeline
     {
         public List<EasingDoubleKeyFrame> KeyFrames { get; } = new List<EasingDoubleKeyFrame>();
+
+        internal override double? First => KeyFrames.FirstOrDefault()?.Value;
+
+        internal override double? Reached(TimeSpan time)
+        {
+            return KeyFrames.LastOrDefault(frame => frame.KeyTime <= time)?.Value;
+        }
     }
 
     public sealed class EasingDoubleKeyFrame
@@ -110,14 +139,24 @@ namespace System.Windows.Media.Animation
 
         public static void SetTarget(Timeline timeline, object target)
         {
+            timeline.Target = target;
         }
 
         public static void SetTargetProperty(Timeline timeline, PropertyPath path)
         {
+            timeline.TargetProperty = path;
         }
 
         public void Begin()
         {
+            foreach (var child in Children)
+                child.Apply(child.First);
+            Clock.At(Duration.TimeSpan, () =>
+            {
+                foreach (var child in Children)
+                    child.Apply(child.Reached(Duration.TimeSpan));
+                Completed?.Invoke(this, EventArgs.Empty);
+            });
         }
     }
 }
@@ -132,6 +171,11 @@ namespace System.Windows.Threading
 
         public void Start()
         {
+            Clock.At(Interval, () =>
+            {
+                Start();
+                Tick?.Invoke(this, EventArgs.Empty);
+            });
         }
     }
 

@@ -146,6 +146,7 @@ namespace Windows.Phone.System
 
         public static void RequestScreenUnlock()
         {
+            ScreenLocked = false;
         }
     }
 }

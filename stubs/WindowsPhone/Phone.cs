@@ -17,6 +17,7 @@ namespace WindowsPhone
     {
         readonly Type appType;
         readonly string startPage;
+        bool lockScreenApp;
 
         public Phone(Assembly app)
         {
@@ -27,7 +28,9 @@ namespace WindowsPhone
             ExtensibilityApp.UnregisterLockScreenApplication();
         }
 
-        public PhoneApplicationPage Page => Frame?.Content as PhoneApplicationPage;
+        public PhoneApplicationPage Page => PhoneLockScreen ? null : Frame?.Content as PhoneApplicationPage;
+
+        bool PhoneLockScreen => SystemProtection.ScreenLocked && !lockScreenApp;
 
         PhoneApplicationFrame Frame => Application.Current?.RootVisual as PhoneApplicationFrame;
 
@@ -35,6 +38,14 @@ namespace WindowsPhone
         {
             SystemProtection.ScreenLocked = false;
             Launch();
+        }
+
+        public void Lock()
+        {
+            SystemProtection.ScreenLocked = true;
+            lockScreenApp = ExtensibilityApp.IsLockScreenApplicationRegistered();
+            if (lockScreenApp)
+                Launch();
         }
 
         public bool Tap(string nameOrText)
@@ -50,7 +61,10 @@ namespace WindowsPhone
 
         public void Swipe(double velocity)
         {
-            Visible(Page).FirstOrDefault(shown => shown.HandlesManipulation)?.RaiseManipulationCompleted(velocity);
+            if (!PhoneLockScreen)
+                Visible(Page).FirstOrDefault(shown => shown.HandlesManipulation)?.RaiseManipulationCompleted(velocity);
+            else if (velocity != 0)
+                SystemProtection.RequestScreenUnlock();
         }
 
         public void Back()
@@ -75,7 +89,7 @@ namespace WindowsPhone
                 (SystemProtection.ScreenLocked ? "locked" : "unlocked") + (ExtensibilityApp.IsLockScreenApplicationRegistered() ? "; the app is" : "; the app is not") + " the lock screen application"
             };
             if (Page == null)
-                lines.Add("the phone's start screen");
+                lines.Add(PhoneLockScreen ? "the phone's own lock screen: swipe to unlock" : "the phone's start screen");
             else
             {
                 lines.Add("page " + Page.GetType());

@@ -81,11 +81,16 @@ namespace BettaLockScreen.Tests
         }
 
         [Fact]
-        public void PreviewShowsMainPage()
+        public void PreviewShowsMainPageUntilAFlickOrBack()
         {
             phone.Tap("settings");
             phone.Tap("preview");
             Assert.IsType<MainPage>(phone.Page);
+            phone.Swipe(1000);
+            Assert.IsType<SettingsPage>(phone.Page);
+            phone.Tap("preview");
+            phone.Back();
+            Assert.IsType<SettingsPage>(phone.Page);
         }
     }
 }
