@@ -130,7 +130,6 @@ namespace BettaLockScreen
             st.Begin();
 
 
-            Duration duration2 = new Duration(TimeSpan.FromSeconds(1));
             Storyboard st2 = new Storyboard();
             st2.Duration = duration;
 
@@ -169,7 +168,7 @@ namespace BettaLockScreen
             da3.KeyFrames.Add(new EasingDoubleKeyFrame { KeyTime = TimeSpan.FromSeconds(2), Value = 0, EasingFunction = new QuinticEase { EasingMode = EasingMode.EaseInOut } });
 
             Storyboard.SetTarget(da3, myplan);
-            Storyboard.SetTargetProperty(da3, new PropertyPath("PlaneProjection.RotationX", new object[0]));
+            Storyboard.SetTargetProperty(da3, new PropertyPath("PlaneProjection.RotationX"));
             st3.Children.Add(da3);
             st3.FillBehavior = FillBehavior.HoldEnd;
             st3.Begin();
@@ -191,7 +190,7 @@ namespace BettaLockScreen
             da3.KeyFrames.Add(new EasingDoubleKeyFrame { KeyTime = TimeSpan.FromSeconds(.5), Value = 10, EasingFunction = new QuinticEase { EasingMode = EasingMode.EaseInOut } });
 
             Storyboard.SetTarget(da3, myplan);
-            Storyboard.SetTargetProperty(da3, new PropertyPath("PlaneProjection.RotationX", new object[0]));
+            Storyboard.SetTargetProperty(da3, new PropertyPath("PlaneProjection.RotationX"));
             st3.Children.Add(da3);
 
             st3.Completed += new EventHandler(MyStory3_Completed);
@@ -281,7 +280,7 @@ namespace BettaLockScreen
             da3.KeyFrames.Add(new EasingDoubleKeyFrame { KeyTime = TimeSpan.FromSeconds(1), Value = dx, EasingFunction = new QuinticEase { EasingMode = EasingMode.EaseInOut } });
 
             Storyboard.SetTarget(da3, myplan);
-            Storyboard.SetTargetProperty(da3, new PropertyPath("PlaneProjection.RotationY", new object[0]));
+            Storyboard.SetTargetProperty(da3, new PropertyPath("PlaneProjection.RotationY"));
             st3.Children.Add(da3);
             st3.FillBehavior = FillBehavior.HoldEnd;
             st3.Completed += new EventHandler(MyStory3_CompletedTR);

@@ -151,7 +151,7 @@ namespace System.Windows
 
     public sealed class PropertyPath
     {
-        public PropertyPath(string path, params object[] pathParameters)
+        public PropertyPath(string path)
         {
             Path = path;
         }
