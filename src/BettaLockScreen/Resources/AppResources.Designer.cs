@@ -79,7 +79,7 @@ namespace BettaLockScreen.Resources {
         /// </summary>
         public static string AppBarButtonText {
             get {
-                return ResourceManager.GetString("appbar button", resourceCulture);
+                return ResourceManager.GetString("AppBarButtonText", resourceCulture);
             }
         }
         
@@ -88,7 +88,7 @@ namespace BettaLockScreen.Resources {
         /// </summary>
         public static string AppBarMenuItemText {
             get {
-                return ResourceManager.GetString("menu item", resourceCulture);
+                return ResourceManager.GetString("AppBarMenuItemText", resourceCulture);
             }
         }
     }
