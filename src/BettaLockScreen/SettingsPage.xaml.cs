@@ -13,7 +13,7 @@ namespace BettaLockScreen
 {
     public partial class SettingsPage : PhoneApplicationPage
     {
-        App obj = Application.Current as App;
+        App app = Application.Current as App;
 
         public SolidColorBrush scb_dsel = new SolidColorBrush(Color.FromArgb(255, 252, 78, 176));
         public SolidColorBrush scb_sel = new SolidColorBrush(Color.FromArgb(255, 227, 59, 124));
@@ -44,7 +44,7 @@ namespace BettaLockScreen
 
         private void Button_Click_1(object sender, RoutedEventArgs e)
         {
-            obj.isPreview = true;
+            app.isPreview = true;
             NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
         }
 
